@@ -36,7 +36,7 @@ public class InitialLoading : MonoBehaviour
             Debug.Log("Scene not loaded yet, display loading animation");
             yield return _saveFeedback.ShowLoading(true);
             // Waits for the remaining load before hiding the animation.
-            yield return (_sceneLoader.GetSceneLoadOperation());
+            yield return _sceneLoader.GetSceneLoadOperation();
             yield return _saveFeedback.ShowLoading(false);
         }
 
